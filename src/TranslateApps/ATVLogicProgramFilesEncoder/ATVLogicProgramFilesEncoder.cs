@@ -19,7 +19,7 @@ namespace ATVLogicProgramFilesEncoder
 		public override byte[] EncodeContent(IFileContent fileToEncode)
 		{
 			object[] parametres = null;
-			byte[] listPalette = new byte[700];
+			byte[] fileImage = new byte[700];
 			byte[] programByteArray = null;
 			
 			if (kernel.ServicesManager.SynchronousServiceRegistered("AtvLogicGetCurrentProgramService") == true) 
@@ -30,15 +30,15 @@ namespace ATVLogicProgramFilesEncoder
 			if (parametres != null) 
 			{
 				programByteArray = (byte[])parametres[0];
-				programByteArray.CopyTo(listPalette, 0);
+				programByteArray.CopyTo(fileImage, 0);
 			}
 
 			if (programByteArray == null) 
 			{
-				listPalette = new byte[700];
+				fileImage = new byte[700];
 			}
 				
-			return listPalette;
+			return fileImage;
 		}
 		
 		
